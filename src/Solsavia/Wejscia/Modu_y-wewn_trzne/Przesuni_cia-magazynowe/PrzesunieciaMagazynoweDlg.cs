@@ -290,8 +290,6 @@ namespace SelroTro.PrzesunieciaMagazynowe
 
             // Dostawa określa pierw szeństwo, w przeciwnym wypadku użyj wartości ważonej magazynu.
             Decimal cena = dostawa == null ? art.Magazyny[(int)cbMagazynZrodlo.SelectedValue].CenaZakupuFIFO : dostawa.cenaZakupu;
-            Decimal netto = cena * ilosc;
-            Decimal vat = netto * (StawkiVat.ZwrocWartoscVat()[art.NrStawkiVat] / 100);
 
             /// dodaj artykul do bazy
             Int32 pz_pozycji = pid;
@@ -333,6 +331,9 @@ namespace SelroTro.PrzesunieciaMagazynowe
                 }
             }
 
+            Decimal netto = cena * ilosc_poz;
+            Decimal vat = netto * (StawkiVat.ZwrocWartoscVat()[art.NrStawkiVat] / 100);
+
             /// stworz liste
             ZbudujWiersz(art, cena, netto, vat, pz_pozycji, ilosc_poz);
 
@@ -340,7 +341,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             {
                 CLArtykul regen = CLArtykul.ZwrocArtykul(art.Regeneracja_id, KontrId, 0, true, (int)cbMagazynZrodlo.SelectedValue);
                 cena = regen.Magazyny[(int)cbMagazynZrodlo.SelectedValue].CenaZakupuFIFO;
-                netto = cena * ilosc;
+                netto = cena * ilosc_poz;
                 vat = netto * (StawkiVat.ZwrocWartoscVat()[regen.NrStawkiVat] / 100);
                 ZbudujWiersz(regen, cena, netto, vat, pz_pozycji, ilosc_poz);
             }
