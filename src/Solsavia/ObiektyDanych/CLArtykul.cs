@@ -92,8 +92,7 @@ namespace SelroTro.ObiektyDanych
                 Magazyny[nr] = new CLStanMagazynowy
                 {
                     StanCalkowity = ListaSkladowychZestawu.Count == 0 ? 0 : ListaSkladowychZestawu.Min(sz => Math.Floor(
-                        (sz.Artykul.Magazyny[nr].StanCalkowity - sz.Artykul.Magazyny[nr].StanRezerwacji - sz.Artykul.Magazyny[nr].StanWZ) / sz.Ilosc)),
-                    CenaZakupuFIFO = ListaSkladowychZestawu.Sum(sz => sz.Artykul.Magazyny[nr].CenaZakupuFIFO * sz.Ilosc)
+                        (sz.Artykul.Magazyny[nr].StanCalkowity - sz.Artykul.Magazyny[nr].StanRezerwacji - sz.Artykul.Magazyny[nr].StanWZ) / sz.Ilosc))
                 };
             }
         }
