@@ -17,12 +17,14 @@ namespace SelroTro
         public static void Main(String[] args)
         {
             Application.EnableVisualStyles();
-            Application.Run(Uruchom(args));
+            FmModulBazowy okno = Uruchom(args);
+            if (okno != null) Application.Run(okno);
         }
 
         /// <summary>
         /// Wczytuje ustawienia, loguje użytkownika, rejestruje moduły i tworzy okno MM:
-        /// nowe, albo dla id dokumentu podanego w argumencie, zapisany dokument MM.
+        /// nowe, albo dla id dokumentu podanego w argumencie, zapisany dokument roboczy MM;
+        /// null z komunikatem, gdy takiego dokumentu roboczego nie ma.
         /// </summary>
         public static FmModulBazowy Uruchom(String[] args)
         {
@@ -41,7 +43,10 @@ namespace SelroTro
             CLModuly.Zarejestruj(new FmPrzesunieciaMag());
 
             if (args.Length == 0) return new FmPrzesunieciaMag(new object());
-            return new FmPrzesunieciaMag(CLDokumentSp.ZaladujDokument(Int32.Parse(args[0])));
+            CLDokumentSp dokument = CLDokumentSp.ZaladujDokument(Int32.Parse(args[0]));
+            if (dokument != null) return new FmPrzesunieciaMag(dokument);
+            new CLKomunikaty().Blad("Brak dokumentu roboczego MM o id " + args[0]);
+            return null;
         }
     }
 }

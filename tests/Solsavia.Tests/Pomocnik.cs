@@ -41,7 +41,7 @@ namespace Solsavia.Tests
                 File.ReadAllText(Path.Combine(katalog, "schemat.sql")) + File.ReadAllText(Path.Combine(katalog, "dane.sql")));
         }
 
-        /// <summary>Uruchamia program tak jak Main, jako podany użytkownik, i pokazuje okno.</summary>
+        /// <summary>Uruchamia program tak jak Main, jako podany użytkownik, i pokazuje okno (null: program nie otworzył okna).</summary>
         public static Form Uruchom(String uzytkownik = "admin", params String[] args)
         {
             Configuration konfiguracja = ConfigurationManager.OpenExeConfiguration(exe);
@@ -49,7 +49,7 @@ namespace Solsavia.Tests
             konfiguracja.Save();
             Form okno = null;
             Wykonaj(() => okno = Program.Uruchom(args), Tak);
-            okno.Show();
+            okno?.Show();
             Application.DoEvents();
             return okno;
         }
@@ -72,7 +72,7 @@ namespace Solsavia.Tests
         /// <summary>Wywołuje chronioną metodę zdarzenia kontrolki, np. OnKeyDown, tak jak robi to WinForms.</summary>
         public static void Zdarzenie(Control kontrolka, String metoda, EventArgs e)
         {
-            typeof(Control).GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kontrolka, new Object[] { e });
+            kontrolka.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kontrolka, new Object[] { e });
         }
 
         /// <summary>W oknie artykułów zaznacza artykuł (prefiks + indeks) i wybiera go dwuklikiem.</summary>

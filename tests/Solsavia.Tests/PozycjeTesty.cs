@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using SelroTro.Komponenty.TreeList;
+using SelroTro.Ogolne;
 using Xunit;
 using static Solsavia.Tests.Pomocnik;
 
@@ -18,6 +19,13 @@ namespace Solsavia.Tests
         private static ContainerListView Lista(Form okno)
         {
             return Kontrolka<ContainerListView>(okno, "clvPozycje");
+        }
+
+        private static void Zaznacz(Form okno, int wiersz)
+        {
+            ContainerListViewItem[] wiersze = Lista(okno).Items.Cast<ContainerListViewItem>().ToArray();
+            foreach (ContainerListViewItem w in wiersze) w.Selected = false;
+            wiersze[wiersz].Selected = true;
         }
 
         [Fact]
@@ -102,6 +110,51 @@ namespace Solsavia.Tests
             Assert.Equal(0, Wykonaj(() => Przycisk(okno, "btEdytuj").PerformClick(), OK));
             Assert.Equal(0, Wykonaj(() => Zdarzenie(lista, "OnKeyDown", new KeyEventArgs(Keys.Delete)), Tak));
             Assert.Equal(2, Wiersze(okno).Length);
+            okno.Close();
+        }
+
+        [Fact]
+        public void BezKontroliRegeneracjiWierszRegeneratuZmieniaIUsuwaTylkoSiebie()
+        {
+            Form okno = Uruchom();
+            CLOgolne.KontrolaRegeneracji = false;
+            Dodaj(okno, "VAL826704", 2);
+            Wykonaj(() => Przycisk(okno, "btUsunWszystko").PerformClick(), Tak);
+            Assert.Equal(0m, Rezerwacja(2));
+            Assert.Equal(0m, Rezerwacja(3));
+
+            Dodaj(okno, "VAL826704", 2);
+            Zaznacz(okno, 1);
+            Wykonaj(() => Przycisk(okno, "btUsun").PerformClick(), Tak);
+            Assert.Equal(new[] { "VAL 826704 2 450,00 900,00 207,00 1 107,00" }, Wiersze(okno));
+            Assert.Equal(2m, Rezerwacja(2));
+            Assert.Equal(0m, Rezerwacja(3));
+
+            Dodaj(okno, "VAL826704", 1);
+            Zaznacz(okno, 2);
+            Wykonaj(() => Przycisk(okno, "btEdytuj").PerformClick(), Pozycja(3));
+            Assert.Equal("2:2 2:1 3:3", Wartosc("SELECT string_agg(art_id || ':' || ilosc, ' ' ORDER BY poz_id) FROM pozycje"));
+            Assert.Equal(3m, Rezerwacja(2));
+            Assert.Equal(3m, Rezerwacja(3));
+            okno.Close();
+        }
+
+        [Fact]
+        public void KlikniecieNaglowkaSortujeWierszeWedlugTypuKolumnyAPonowneOdwraca()
+        {
+            Form okno = Uruchom();
+            Dodaj(okno, "BOS0986424", 3);
+            Dodaj(okno, "MANW712", 18);
+            Dodaj(okno, "CAS5W30", 4);
+            Func<int, String[]> kliknij = kolumna =>
+            {
+                Zdarzenie(Lista(okno), "OnColumnClick", new ColumnClickEventArgs(kolumna));
+                return Wiersze(okno).Select(w => w.Split(' ')[0] + w.Split(' ')[2]).ToArray();
+            };
+
+            Assert.Equal(new[] { "BOS3", "CAS4", "MAN18" }, kliknij(4));
+            Assert.Equal(new[] { "MAN18", "CAS4", "BOS3" }, kliknij(4));
+            Assert.Equal(new[] { "MAN18", "BOS3", "CAS4" }, kliknij(3));
             okno.Close();
         }
 

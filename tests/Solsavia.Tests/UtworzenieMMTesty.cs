@@ -69,20 +69,52 @@ namespace Solsavia.Tests
             UstawDocelowy(okno, 1, 1);
             Wykonaj(() => Kontrolka<Button>(okno, "btUtworzMM").PerformClick(), OK);
             Assert.Equal(new[] { "Magazyn źródłowy i docelowy muszą być różne" }, Komunikaty);
-            UstawDocelowy(okno, 2, 2);
+            UstawDocelowy(okno, 2, 5);
 
             Wykonaj(() => Kontrolka<Button>(okno, "btUtworzMM").PerformClick(), Tak);
 
             Assert.Equal(new[] { "Czy utworzyć dokument MM?", "Czy wydrukować WZW?" }, Komunikaty);
             Assert.False(okno.Visible);
-            Assert.Equal("MM/1/" + DateTime.Now.Year + " 1 Pilne T 690.00 158.70 2 2 t",
+            Assert.Equal("MM/1/" + DateTime.Now.Year + " 1 Pilne T 690.00 158.70 2 5 t",
                 Wartosc("SELECT concat_ws(' ', numer, kontr_id, uwagi, drukowanie_uwag, netto, vat, filia_docelowa, nr_magazynu_docelowego, " +
                 "zatwierdzony) FROM dokumenty"));
-            Assert.Equal("1/1/1: 8 2 95.00, 1/2/2: 5 0 99.00, 2/1/1: 4 0 450.00, 2/2/2: 1 0 450.00, 3/1/1: 4 0 50.00, 3/2/2: 1 0 50.00",
+            Assert.Equal("1/1/1: 8 2 95.00, 1/2/5: 5 0 99.00, 2/1/1: 4 0 450.00, 2/2/5: 1 0 450.00, 3/1/1: 4 0 50.00, 3/2/5: 1 0 50.00",
                 Wartosc("SELECT string_agg(concat(art_id, '/', filia_id, '/', nr_magazynu, ': ', stan_calkowity, ' ', stan_rezerwacji, ' ', " +
                 "cena_zakupu_fifo), ', ' ORDER BY art_id, filia_id, nr_magazynu) FROM stany WHERE art_id IN (1, 2, 3)"));
             Assert.Equal(2m, Wartosc("SELECT ilosc_pozostala FROM dostawy WHERE poz_id = 1"));
             Assert.Equal("WZW " + Environment.MachineName, Wartosc("SELECT typ || ' ' || komputer FROM wydruki"));
+        }
+
+        /// <summary>Księguje MM dwóch sztuk BOS z magazynu głównego KRAKOWA do magazynu WROCŁAWIA.</summary>
+        private static void ZaksiegujMM(int magazynDocelowy)
+        {
+            Form okno = Uruchom();
+            Dodaj(okno, "BOS0986424", 2);
+            UstawDocelowy(okno, 2, magazynDocelowy);
+            Wykonaj(() => Kontrolka<Button>(okno, "btUtworzMM").PerformClick(), Tak);
+        }
+
+        [Fact]
+        public void MMDoMagazynuGlownegoInnejFiliiKsiegujeSie()
+        {
+            ZaksiegujMM(4);
+
+            Assert.Equal(true, Wartosc("SELECT zatwierdzony FROM dokumenty"));
+            Assert.Equal(2m, Wartosc("SELECT stan_calkowity FROM stany WHERE art_id = 1 AND filia_id = 2 AND nr_magazynu = 4"));
+        }
+
+        [Fact]
+        public void ZNumeruOtwieraSieTylkoDokumentRoboczy()
+        {
+            ZaksiegujMM(5);
+            String dokId = Wartosc("SELECT dok_id FROM dokumenty").ToString();
+
+            foreach (String id in new[] { dokId, "999" })
+            {
+                Assert.Null(Uruchom("admin", id));
+                Assert.Equal(new[] { "Brak dokumentu roboczego MM o id " + id }, Komunikaty);
+            }
+            Assert.Equal("MM/1/" + DateTime.Now.Year, Wartosc("SELECT string_agg(numer, ' ') FROM dokumenty"));
         }
 
         [Fact]
@@ -90,11 +122,11 @@ namespace Solsavia.Tests
         {
             Form okno = Uruchom();
             Dodaj(okno, "BOS0986424", 2);
-            UstawDocelowy(okno, 2, 2);
+            UstawDocelowy(okno, 2, 5);
             Wykonaj(() => Kontrolka<Button>(okno, "btUtworzMM").PerformClick(), Nie);
             okno.Close();
 
-            Assert.Equal("2 2 ", Wartosc("SELECT concat_ws(' ', filia_docelowa, nr_magazynu_docelowego, blokada_uzyt_id, '') FROM dokumenty"));
+            Assert.Equal("2 5 ", Wartosc("SELECT concat_ws(' ', filia_docelowa, nr_magazynu_docelowego, blokada_uzyt_id, '') FROM dokumenty"));
             // kontrahenta i uwagi dokumentu roboczego zapisuje poza tym oknem edycja dokumentu
             ZWBaza.Zmien("UPDATE dokumenty SET kontr_id = 2, uwagi = 'Do sprawdzenia', drukowanie_uwag = 'N'");
             okno = Uruchom("admin", Wartosc("SELECT dok_id FROM dokumenty").ToString());
@@ -104,7 +136,7 @@ namespace Solsavia.Tests
             Assert.Equal("Do sprawdzenia", Kontrolka<TextBox>(okno, "edUwagi").Text);
             Assert.False(Kontrolka<CheckBox>(okno, "chbDrukujUwagi").Checked);
             Assert.Equal(2, Kontrolka<ComboBox>(okno, "cbFiliaDocelowa").SelectedValue);
-            Assert.Equal(2, Kontrolka<ComboBox>(okno, "cbMagazynDocelowy").SelectedValue);
+            Assert.Equal(5, Kontrolka<ComboBox>(okno, "cbMagazynDocelowy").SelectedValue);
             Assert.Equal(new[] { "BOS 0986424 2 98,00 196,00 45,08 241,08" }, Wiersze(okno));
             okno.Close();
         }

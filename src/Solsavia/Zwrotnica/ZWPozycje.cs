@@ -61,6 +61,7 @@ namespace SelroTro.Zwrotnica
         {
             using (ZWBaza baza = new ZWBaza())
             {
+                pozId = (int)baza.Wartosc(Pozycja("SELECT poz_id"), pozId, artId);
                 decimal roznica = nowaIlosc - staraIlosc;
                 if (roznica > StanRzeczywisty(baza, artId, nrMagazynu)) return false;
 
@@ -90,12 +91,16 @@ namespace SelroTro.Zwrotnica
                     {
                         String[] pola = pozycja.Split('|');
                         int pozId = Int32.Parse(pola[0]);
-                        Rezerwuj(baza, Int32.Parse(pola[1]), nrMagazynu, -Decimal.Parse(pola[2]));
-                        foreach (DataRow regenerat in baza.Tabela("DELETE FROM pozycje WHERE poz_id_nadrzednej = @p0 RETURNING art_id, ilosc", pozId).Rows)
+                        int artId = Int32.Parse(pola[1]);
+                        foreach (DataRow regenerat in baza.Tabela("DELETE FROM pozycje WHERE poz_id_nadrzednej IN (" + Pozycja("SELECT poz_id") +
+                            ") RETURNING art_id, ilosc", pozId, artId).Rows)
                         {
                             Rezerwuj(baza, (int)regenerat["art_id"], nrMagazynu, -(decimal)regenerat["ilosc"]);
                         }
-                        baza.Wykonaj("DELETE FROM pozycje WHERE poz_id = @p0", pozId);
+                        foreach (DataRow usunieta in baza.Tabela(Pozycja("DELETE") + " RETURNING ilosc", pozId, artId).Rows)
+                        {
+                            Rezerwuj(baza, artId, nrMagazynu, -(decimal)usunieta["ilosc"]);
+                        }
                     }
                     baza.Zatwierdz();
                     return true;
@@ -110,6 +115,14 @@ namespace SelroTro.Zwrotnica
         public void AktualizujPowiazaniePozycjiZDostawa(int pozId, int pozIdDostawy, int uzytId)
         {
             ZWBaza.Zmien("UPDATE pozycje SET poz_id_dostawy = @p1 WHERE poz_id = @p0", pozId, pozIdDostawy);
+        }
+
+        /// <summary>
+        /// Pozycja artykułu @p1 o id @p0 albo podrzędna pozycji @p0: wiersz regeneratu dodany w tym oknie ma id pozycji nadrzędnej.
+        /// </summary>
+        private static String Pozycja(String polecenie)
+        {
+            return polecenie + " FROM pozycje WHERE (poz_id = @p0 OR poz_id_nadrzednej = @p0) AND art_id = @p1";
         }
 
         private static decimal StanRzeczywisty(ZWBaza baza, int artId, int nrMagazynu)

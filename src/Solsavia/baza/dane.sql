@@ -1,13 +1,14 @@
 -- Dane startowe
 INSERT INTO filie VALUES (1, 'KRAKÓW'), (2, 'WROCŁAW');
 
+-- numer magazynu jest jeden w całej firmie (MM porównuje same numery)
 INSERT INTO magazyny VALUES
     (1, 1, 'Magazyn główny', true),
     (1, 2, 'Sklep', true),
     (1, 3, 'Magazyn stary', false),
-    (2, 1, 'Magazyn główny', true),
-    (2, 2, 'Hurtownia', true),
-    (2, 3, 'Magazyn stary', false);
+    (2, 4, 'Magazyn główny', true),
+    (2, 5, 'Hurtownia', true),
+    (2, 6, 'Magazyn stary', false);
 
 INSERT INTO uzytkownicy VALUES (1, 'admin', true), (2, 'jan', false);
 INSERT INTO prawa VALUES (1, 'MMN'), (1, 'PRC'), (1, 'WZW');
@@ -37,7 +38,7 @@ INSERT INTO stany VALUES
     (3, 1, 1, 5, 0, 0, 50.00),
     (5, 1, 1, 20, 0, 0, 25.00),
     (6, 1, 1, 30, 0, 0, 30.00),
-    (1, 2, 2, 3, 0, 0, 99.00);
+    (1, 2, 5, 3, 0, 0, 99.00);
 
 INSERT INTO dostawy (art_id, filia_id, nr_magazynu, data, ilosc_pozostala, cena_zakupu) VALUES
     (1, 1, 1, '2026-01-10', 4, 95.00),

@@ -84,6 +84,14 @@ namespace SelroTro.Komponenty.TreeList
             EndUpdate();
         }
 
+        /// <summary>Kliknięcie nagłówka sortuje według kolumny; kolejne kliknięcie odwraca kolejność.</summary>
+        protected override void OnColumnClick(ColumnClickEventArgs e)
+        {
+            base.OnColumnClick(e);
+            var naglowek = Columns[e.Column];
+            if (!naglowek.OmitDefaultSortColumnClick) Sort(e.Column, naglowek.InternalSortOrder != SortOrder.Ascending, true);
+        }
+
         private static ContainerListViewItem[] Uporzadkuj<T>(ContainerListViewItem[] wiersze, Func<ContainerListViewItem, T> klucz, IComparer<T> porownanie, bool rosnaco)
         {
             return (rosnaco ? wiersze.OrderBy(klucz, porownanie) : wiersze.OrderByDescending(klucz, porownanie)).ToArray();

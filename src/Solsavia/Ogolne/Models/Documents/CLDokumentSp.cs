@@ -13,11 +13,11 @@ namespace SelroTro.Ogolne.Models.Documents
         /// <summary>"T" albo "N".</summary>
         public String DrukowanieUwag { get; set; }
 
-        /// <summary>Ładuje dokument MM o podanym id; null, gdy go nie ma.</summary>
+        /// <summary>Ładuje roboczy (niezaksięgowany) dokument MM o podanym id; null, gdy go nie ma.</summary>
         public static CLDokumentSp ZaladujDokument(int dokId)
         {
             DataTable dane = ZWBaza.Pobierz("SELECT kontr_id, data_wystawienia, uwagi, drukowanie_uwag FROM dokumenty " +
-                "WHERE dok_id = @p0 AND typ = 'M'", dokId);
+                "WHERE dok_id = @p0 AND typ = 'M' AND bufor", dokId);
             if (dane.Rows.Count == 0) return null;
 
             DataRow r = dane.Rows[0];
