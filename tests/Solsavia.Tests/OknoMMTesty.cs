@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.Zwrotnica;
@@ -81,8 +80,7 @@ namespace Solsavia.Tests
 
             okno = Uruchom();
             Assert.True(okno.KeyPreview);
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(okno, new Object[] { new KeyEventArgs(Keys.Escape) });
+            Zdarzenie(okno, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             Assert.False(okno.Visible);
             Assert.Equal(0L, Wartosc("SELECT count(*) FROM dokumenty"));
         }
