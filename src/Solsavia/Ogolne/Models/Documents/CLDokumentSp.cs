@@ -26,7 +26,7 @@ namespace SelroTro.Ogolne.Models.Documents
                 DokId = dokId,
                 KontrId = r["kontr_id"] as int? ?? 0,
                 DataWystawienia = (DateTime)r["data_wystawienia"],
-                Uwagi = (String)r["uwagi"],
+                Uwagi = r["uwagi"].ToString(),
                 DrukowanieUwag = r["drukowanie_uwag"].ToString()
             };
         }
