@@ -361,7 +361,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             item.SubItems[(Int32)KolumnyMM.Nazwa].Text = art.Nazwa;
             item.SubItems[(Int32)KolumnyMM.Ilosc].Text = ilosc_poz.ToString();
             item.SubItems[(Int32)KolumnyMM.Netto].Text = cena.ToString("### ### ##0.00");
-            item.SubItems[(Int32)KolumnyMM.Wartosc].Text = (netto).ToString("### ### ##0.00");
+            item.SubItems[(Int32)KolumnyMM.Wartosc].Text = netto.ToString("### ### ##0.00");
             item.SubItems[(Int32)KolumnyMM.Vat].Text = wartVat.ToString("### ### ##0.00");
             item.SubItems[(Int32)KolumnyMM.Brutto].Text = (netto + wartVat).ToString("### ### ##0.00");
         }
@@ -420,9 +420,9 @@ namespace SelroTro.PrzesunieciaMagazynowe
 
             if (CLOgolne.KontrolaRegeneracji && art.Rodzaj == 'K')
             {
-                foreach (var item in this.clvPozycje.Items)
-                    if (((ContainerListViewItem)item).Tag is CLArtykul)
-                        if (((CLArtykul)((ContainerListViewItem)item).Tag).Regeneracja_id == art.Art_id)
+                foreach (ContainerListViewItem item in this.clvPozycje.Items)
+                    if (item.Tag is CLArtykul)
+                        if (((CLArtykul)item.Tag).Regeneracja_id == art.Art_id)
                         {
                             return;
                         }
@@ -492,9 +492,9 @@ namespace SelroTro.PrzesunieciaMagazynowe
                 Boolean usuwanieRegenerat = false;
                 if (CLOgolne.KontrolaRegeneracji && art.Rodzaj == 'K')
                 {
-                    foreach (var itemToCheck in this.clvPozycje.Items)
-                        if (((ContainerListViewItem)itemToCheck).Tag is CLArtykul)
-                            if (((CLArtykul)((ContainerListViewItem)itemToCheck).Tag).Regeneracja_id ==
+                    foreach (ContainerListViewItem itemToCheck in this.clvPozycje.Items)
+                        if (itemToCheck.Tag is CLArtykul)
+                            if (((CLArtykul)itemToCheck.Tag).Regeneracja_id ==
                                 art.Art_id)
                             {
                                 usuwanieRegenerat = true;
@@ -570,11 +570,11 @@ namespace SelroTro.PrzesunieciaMagazynowe
         {
             this.Text = Opis;
             btKontrahent.Checked = false;
-            ModulBazowy.FmModulBazowy fmKon = new SelroTro.Kontrahenci.FmWyborKontr(0);
+            FmWyborKontr fmKon = new FmWyborKontr(0);
             fmKon.Tag = CLModuly.ListaModulow["Kontrahent"];
             if (fmKon.ShowDialog() == DialogResult.OK)
             {
-                CLKontrahent kon = CLKontrahent.ZaladujKontrahenta(((SelroTro.Kontrahenci.FmWyborKontr)fmKon).ZwrocWybranegoKontrahenta().Kontr_id);
+                CLKontrahent kon = CLKontrahent.ZaladujKontrahenta(fmKon.ZwrocWybranegoKontrahenta().Kontr_id);
                 UstawKontekstKontrahenta(kon.Kontr_id, kon.Skrot);
                 btKontrahent.Checked = true;
             }
@@ -644,11 +644,11 @@ namespace SelroTro.PrzesunieciaMagazynowe
 
         private void WczytajMagazynyFili(DataTable dane)
         {
-            cbMagazynDocelowy.DataSource = (DataTable)null;
+            cbMagazynDocelowy.DataSource = null;
             Dictionary<Int32, String> magazyny = new Dictionary<int, string>();
-            foreach (var row in dane.Rows)
+            foreach (DataRow row in dane.Rows)
             {
-                CLMagazyn magazyn = new CLMagazyn((DataRow)row);
+                CLMagazyn magazyn = new CLMagazyn(row);
 
                 if (magazyn.Aktywny)
                 {
@@ -674,7 +674,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             if (clvPozycje.SelectedItems.Count == 0) return;
 
             ContainerListViewItem item = clvPozycje.SelectedItems[0];
-            CLArtykul art = (CLArtykul)(item.Tag);
+            CLArtykul art = (CLArtykul)item.Tag;
 
             if (CLOgolne.KontrolaRegeneracji && art.Rodzaj == 'K') // nie można edytować regeneratu
             {
@@ -806,10 +806,10 @@ namespace SelroTro.PrzesunieciaMagazynowe
                 foreach (string line in bledy)
                     outf.WriteLine(line);
                 outf.Close();
-                Teksty.Uwaga(String.Format(Teksty.ZwrocTekst(1430), (object)("Wygenerowano plik z błędami importu: " + bleedFilename)));
+                Teksty.Uwaga(String.Format(Teksty.ZwrocTekst(1430), "Wygenerowano plik z błędami importu: " + bleedFilename));
             }
             else
-                Teksty.Informacja(String.Format(Teksty.ZwrocTekst(1430), (object)("")));
+                Teksty.Informacja(String.Format(Teksty.ZwrocTekst(1430), ""));
 
             OdswiezPozycje(false);
         }
