@@ -221,18 +221,18 @@ namespace SelroTro.PrzesunieciaMagazynowe
             clvPozycje.Columns.Add(Teksty.ZwrocTekst(241), 100, ContentAlignment.MiddleRight);
             clvPozycje.Columns.Add(Teksty.ZwrocTekst(242), 120, ContentAlignment.MiddleRight);
 
-            clvPozycje.Columns[0].MinimumWidth = 50;
-            clvPozycje.Columns[0].MaximumWidth = 50;
-            clvPozycje.Columns[0].SortDataType = SortDataType.Integer;
-            clvPozycje.Columns[1].SortDataType = SortDataType.String;
-            clvPozycje.Columns[2].SortDataType = SortDataType.String;
-            clvPozycje.Columns[3].SortDataType = SortDataType.String;
-            clvPozycje.Columns[4].SortDataType = SortDataType.Decimal;
-            clvPozycje.Columns[5].SortDataType = SortDataType.Decimal;
-            clvPozycje.Columns[6].SortDataType = SortDataType.Decimal;
-            clvPozycje.Columns[7].SortDataType = SortDataType.Decimal;
-            clvPozycje.Columns[8].SortDataType = SortDataType.Decimal;
-            clvPozycje.Sort(0, true, true);
+            clvPozycje.Columns[(int)KolumnyMM.Lp].MinimumWidth = 50;
+            clvPozycje.Columns[(int)KolumnyMM.Lp].MaximumWidth = 50;
+            clvPozycje.Columns[(int)KolumnyMM.Lp].SortDataType = SortDataType.Integer;
+            clvPozycje.Columns[(int)KolumnyMM.Prefiks].SortDataType = SortDataType.String;
+            clvPozycje.Columns[(int)KolumnyMM.Indeks].SortDataType = SortDataType.String;
+            clvPozycje.Columns[(int)KolumnyMM.Nazwa].SortDataType = SortDataType.String;
+            clvPozycje.Columns[(int)KolumnyMM.Ilosc].SortDataType = SortDataType.Decimal;
+            clvPozycje.Columns[(int)KolumnyMM.Netto].SortDataType = SortDataType.Decimal;
+            clvPozycje.Columns[(int)KolumnyMM.Wartosc].SortDataType = SortDataType.Decimal;
+            clvPozycje.Columns[(int)KolumnyMM.Vat].SortDataType = SortDataType.Decimal;
+            clvPozycje.Columns[(int)KolumnyMM.Brutto].SortDataType = SortDataType.Decimal;
+            clvPozycje.Sort((int)KolumnyMM.Lp, true, true);
         }
         /// <summary>
         /// Wypełnia combobox magazynów źródłowych i filii docelowych.
@@ -384,7 +384,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
                 wartVatPos = Decimal.Parse(item.SubItems[(Int32)KolumnyMM.Vat].Text);
                 wartBrutPos = wartNetPos + wartVatPos;
 
-                item.SubItems[0].Text = Convert.ToString(nr);
+                item.SubItems[(Int32)KolumnyMM.Lp].Text = Convert.ToString(nr);
                 ilosc_sum += ilosc;
                 nettoSum += wartNetPos;
                 vatSum += wartVatPos;
