@@ -96,8 +96,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             KonstruktorGlowny();
             edDataWystawienia.Text = DateTime.Now.ToShortDateString();
             ZWDokument zwrotDok=new ZWDokument();
-            var created=zwrotDok.ZapiszNowyDokumentMM(0,0,CLOgolne.WalutaDomyslna, 1,0,0,"",'N',CLUzytkownik.Uzytkownik.Uzyt_id,1,1,0,true,false,'N',"",filia_id,(Int32)cbFiliaDocelowa.SelectedValue,(Int32)CLOgolne.SposobPodsumowania,false);
-            _materialMovementId =created.MaterialMovementId;
+            _materialMovementId = zwrotDok.ZapiszNowyDokumentMM(0,0,CLOgolne.WalutaDomyslna, 1,0,0,"",'N',CLUzytkownik.Uzytkownik.Uzyt_id,1,1,0,true,false,'N',"",filia_id,(Int32)cbFiliaDocelowa.SelectedValue,(Int32)CLOgolne.SposobPodsumowania,false).MaterialMovementId;
             if (zwrotDok.ZablokujDokumentDoEdycji(_materialMovementId, "M", CLUzytkownik.Uzytkownik.Uzyt_id) != "") blokada = true;
             edFiliaZrodlowa.Text = CLListaFilii.ZwrocSlownikIdSkrot()[filia_id];
 
@@ -127,7 +126,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             }
             edDataWystawienia.Text = dok.DataWystawienia.ToShortDateString();
             edUwagi.Text = dok.Uwagi;
-            chbDrukujUwagi.Checked = (dok.DrukowanieUwag == "T" ? true : false);
+            chbDrukujUwagi.Checked = dok.DrukowanieUwag == "T";
             edFiliaZrodlowa.Text = CLListaFilii.ZwrocSlownikIdSkrot()[filia_id];
             PobierzFiliaMagazynDocelowy();
 
@@ -273,9 +272,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             fmArt.UstawMagazynFilie(filia_id, (Int32)cbMagazynZrodlo.SelectedValue);
             fmArt.Wybor_Enter = true;
             if (fmArt.ShowDialog() != DialogResult.OK) return;
-            var artykuł = fmArt.ZwrocWybranyArtykul();
-              
-            WybranyArtykul(artykuł, false);
+            WybranyArtykul(fmArt.ZwrocWybranyArtykul(), false);
         }
         /// <summary>
         /// Dodaje artykuł do pozycji dokumentu
@@ -325,8 +322,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
                     }
                     catch (Exception e)
                     {
-                        FmError myexp = new FmError("Błąd przypisania dostawy", e, this);
-                        myexp.ShowDialog();
+                        new FmError("Błąd przypisania dostawy", e, this).ShowDialog();
                     }
                 }
             }
@@ -372,15 +368,14 @@ namespace SelroTro.PrzesunieciaMagazynowe
         {
             Int32 nr = 0;
             Decimal ilosc;
-            Decimal netto, vat, wartNetPos, wartVatPos, wartBrutPos;
+            Decimal wartNetPos, wartVatPos, wartBrutPos;
             Decimal nettoSum = 0, ilosc_sum = 0, vatSum = 0, bruttoSum = 0;
 
             foreach (ContainerListViewItem item in clvPozycje.Items)
             {
                 nr++;
                 ilosc = Decimal.Parse(item.SubItems[(Int32)KolumnyMM.Ilosc].Text);
-                netto = Decimal.Parse(item.SubItems[(Int32)KolumnyMM.Wartosc].Text);
-                wartNetPos = netto;
+                wartNetPos = Decimal.Parse(item.SubItems[(Int32)KolumnyMM.Wartosc].Text);
                 wartVatPos = Decimal.Parse(item.SubItems[(Int32)KolumnyMM.Vat].Text);
                 wartBrutPos = wartNetPos + wartVatPos;
 
@@ -414,7 +409,6 @@ namespace SelroTro.PrzesunieciaMagazynowe
             if (clvPozycje.SelectedItems[0] == null) return;
 
             Int32 idPozycji = clvPozycje.SelectedItems[0].Id;
-            Int32 idArt = ((CLArtykul)clvPozycje.SelectedItems[0].Tag).Art_id;
             CLArtykul art = (clvPozycje.SelectedItems[0].Tag as CLArtykul);
             Int32 idRegen = art.Regeneracja_id;
 
@@ -430,7 +424,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
 
             Decimal ilosc = Decimal.Parse(clvPozycje.SelectedItems[0].SubItems[(Int32)KolumnyMM.Ilosc].Text);
             Int32 numMagazynu = (Int32)cbMagazynZrodlo.SelectedValue;
-            String[] pozycje = new String[] {idPozycji + "|" + idArt + "|" + ilosc};
+            String[] pozycje = new String[] {idPozycji + "|" + art.Art_id + "|" + ilosc};
 
             if (Teksty.Pytanie(661) != DialogResult.Yes) return; /// wyjdź bez komunikatu
             if (!pzw.UsunPozycjeMM(pozycje, numMagazynu))
@@ -552,8 +546,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
 
             try
             {
-                var createdMM= zwrotDok.ZapiszNowyDokumentMM(_materialMovementId,KontrId,CLOgolne.WalutaDomyslna, 1, Decimal.Parse(edNettoPLN.Text), Decimal.Parse(edVatPLN.Text), edUwagi.Text, (chbDrukujUwagi.Checked ? 'T' : 'N'), CLUzytkownik.Uzytkownik.Uzyt_id, (int)cbMagazynZrodlo.SelectedValue, (int)cbMagazynDocelowy.SelectedValue, 0.0M, false, wydrukujWZW, asystent, CLOgolne.NazwaKomputera, filia_id, (Int32)cbFiliaDocelowa.SelectedValue, (Int32)CLOgolne.SposobPodsumowania,true);
-                _materialMovementId = createdMM.MaterialMovementId;
+                _materialMovementId = zwrotDok.ZapiszNowyDokumentMM(_materialMovementId,KontrId,CLOgolne.WalutaDomyslna, 1, Decimal.Parse(edNettoPLN.Text), Decimal.Parse(edVatPLN.Text), edUwagi.Text, (chbDrukujUwagi.Checked ? 'T' : 'N'), CLUzytkownik.Uzytkownik.Uzyt_id, (int)cbMagazynZrodlo.SelectedValue, (int)cbMagazynDocelowy.SelectedValue, 0.0M, false, wydrukujWZW, asystent, CLOgolne.NazwaKomputera, filia_id, (Int32)cbFiliaDocelowa.SelectedValue, (Int32)CLOgolne.SposobPodsumowania,true).MaterialMovementId;
             }
             catch (Exception ex) { Teksty.Blad(ex.Message); return; }
 
@@ -712,18 +705,17 @@ namespace SelroTro.PrzesunieciaMagazynowe
             OdswiezPozycje(false);
             // Przypisz do dostawy
 
-            if (wlasnosc.ZwrocDaneDostawy() != null)
+            if (dostawa != null)
             {
                 try
                 {
                     pzw.AktualizujPowiazaniePozycjiZDostawa(pozId,
-                        wlasnosc.ZwrocDaneDostawy().pozIdDostawy,
+                        dostawa.pozIdDostawy,
                         CLUzytkownik.Uzytkownik.Uzyt_id);
                 }
                 catch (Exception msg)
                 {
-                    FmError myexp = new FmError("Błąd przypisania dostawy", msg, this);
-                    myexp.ShowDialog();
+                    new FmError("Błąd przypisania dostawy", msg, this).ShowDialog();
                 }
             }
 
