@@ -285,7 +285,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             numFormat.NumberDecimalSeparator = ".";
             ZWPozycje pzw = new ZWPozycje();
 
-            // Dostawa określa pierw szeństwo, w przeciwnym wypadku użyj wartości ważonej magazynu.
+            // Dostawa określa pierwszeństwo, w przeciwnym wypadku użyj wartości ważonej magazynu.
             Decimal cena = dostawa == null ? art.Magazyny[(int)cbMagazynZrodlo.SelectedValue].CenaZakupuFIFO : dostawa.cenaZakupu;
 
             /// dodaj artykul do bazy
@@ -294,7 +294,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
             Int32 idRegen = 0;
             if (pz_pozycji == 0)
             {
-                /// wywal na batabaze nowy artykuł
+                /// wywal na bazę nowy artykuł
                 String ret = pzw.StworzPozycjeMM(_materialMovementId, art.Art_id, (int)cbMagazynZrodlo.SelectedValue, ilosc, cena, art.NrStawkiVat, CLUzytkownik.Uzytkownik.Uzyt_id);
                 if (ret.IndexOf("BLAD") != -1)
                 {
@@ -690,7 +690,7 @@ namespace SelroTro.PrzesunieciaMagazynowe
 
             Decimal nowaIlosc = wlasnosc.ZwrocAktualnaIlosc();
 
-            // Dostawa określa pierw szeństwo, w przeciwnym wypadku użyj wartości ważonej magazynu.
+            // Dostawa określa pierwszeństwo, w przeciwnym wypadku użyj wartości ważonej magazynu.
             Decimal cena = dostawa == null ? art.Magazyny[(int)cbMagazynZrodlo.SelectedValue].CenaZakupuFIFO : dostawa.cenaZakupu;
 
             ZWPozycje pzw = new ZWPozycje();
@@ -790,15 +790,15 @@ namespace SelroTro.PrzesunieciaMagazynowe
 
             if (bledy.Count > 0)
             {
-                string bleedFilename = Path.Combine(Path.GetDirectoryName(dialog.FileName),
+                string plikBledow = Path.Combine(Path.GetDirectoryName(dialog.FileName),
                     Path.GetFileNameWithoutExtension(dialog.FileName) + "_bledy" + Path.GetExtension(dialog.FileName));
                 StreamWriter outf = new StreamWriter(
-                    bleedFilename,
+                    plikBledow,
                     false, Encoding.Default);
                 foreach (string line in bledy)
                     outf.WriteLine(line);
                 outf.Close();
-                Teksty.Uwaga(String.Format(Teksty.ZwrocTekst(1430), "Wygenerowano plik z błędami importu: " + bleedFilename));
+                Teksty.Uwaga(String.Format(Teksty.ZwrocTekst(1430), "Wygenerowano plik z błędami importu: " + plikBledow));
             }
             else
                 Teksty.Informacja(String.Format(Teksty.ZwrocTekst(1430), ""));
